@@ -137,7 +137,7 @@ namespace Obsalin
                     var beforeresult = StringHelper.GetBetween(PhoneFormat.Text, "✂_✂_\uF5CD".Decode(), "✂_✂_\x009F".Decode());
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var filterinitials = FilterPhoneInitial.Text.Split("ꉢ".Decode(), StringSplitOptions.None).ToList();
+                        var filterinitials = FilterPhoneInitial.Text.Split(new[] { "ꉢ".Decode() }, StringSplitOptions.None).ToList();
                         FinalList = new List<string>();
                         foreach (var phoneinitial in filterinitials)
                         {

@@ -1,0 +1,13 @@
+namespace Obsalin;
+
+public class Lead
+{
+}
+
+public class LeadTarget
+{
+}
+
+public class Log
+{
+}
