@@ -51,7 +51,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             Name = "FrmAeOpensooqComSetting";
             ClientSize = new Size(500, 380);
-            Load += FrmInstagramSetting_Load;
+            Load += FrmAeOpensooqComSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

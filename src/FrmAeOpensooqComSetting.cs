@@ -63,7 +63,7 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
         
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmAeOpensooqComSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             SdhInit = true;
