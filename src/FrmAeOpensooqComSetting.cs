@@ -72,8 +72,7 @@ namespace Obsalin
         
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings con = new AppSettings();
-            SetCfg(con);
+            SetCfg(new AppSettings());
         }
         
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -138,7 +137,6 @@ namespace Obsalin
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         var filterinitials = FilterPhoneInitial.Text.Split(new[] { "ꉢ".Decode() }, StringSplitOptions.None).ToList();
-                        FinalList = new List<string>();
                         foreach (var phoneinitial in filterinitials)
                         {
                             FinalList.Add(beforeresult + phoneinitial + "쟆쟆".Decode());
